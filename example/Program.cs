@@ -3,6 +3,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using UnityEngine;
 
 var routine = new GameObject().AddComponent<ShowRoutine>();
@@ -20,6 +21,13 @@ sphere.AddComponent<MeshFilter>().mesh.uv = new[] { new Vector2(0f, 0.25f), new 
 Console.WriteLine("SphereMirror UVs before: " + Uvs(sphere));
 SphereMirror.MirrorSpheres(sphere.transform);
 Console.WriteLine("SphereMirror UVs after MirrorSpheres: " + Uvs(sphere));
+var mirror = new GameObject().AddComponent<SphereMirror>();
+var listed = new GameObject();
+listed.AddComponent<MeshFilter>().mesh.uv = new[] { new Vector2(0f, 0.1f) };
+typeof(SphereMirror).GetField("mirrorAtStart", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(mirror, true);
+typeof(SphereMirror).GetField("uvAtStartFix", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(mirror, new[] { listed.transform });
+mirror.gameObject.SendMessage("Start");
+Console.WriteLine("SphereMirror listed sphere's UVs after Start with mirrorAtStart (were (0, 0.1)): " + Uvs(listed));
 
 var player = new GameObject();
 var media = player.AddComponent<MediaPlayerCtrl>();

@@ -13,7 +13,9 @@ public class SphereMirror : MonoBehaviour {
 	}
 
 	void Start () {
-	
+		if (mirrorAtStart)
+			foreach (var uvTransform in uvAtStartFix)
+				MirrorUV (uvTransform);
 	}
 
 	/// <summary>

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -30,6 +31,19 @@ public class ScriptsTests
 		var sphere = Sphere(0.25f);
 		SphereMirror.MirrorSpheres(sphere.transform);
 		Assert.Equal(new Vector2(0.5f, 0.75f), sphere.GetComponent<MeshFilter>().mesh.uv[0]);
+	}
+
+	[Theory]
+	[InlineData(true, 0.75f)]
+	[InlineData(false, 0.25f)]
+	public void StartMirrorsTheListedSpheresOnlyWhenMirrorAtStartIsSet(bool mirrorAtStart, float v)
+	{
+		var mirror = new GameObject().AddComponent<SphereMirror>();
+		var sphere = Sphere(0.25f);
+		typeof(SphereMirror).GetField("mirrorAtStart", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(mirror, mirrorAtStart);
+		typeof(SphereMirror).GetField("uvAtStartFix", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(mirror, new[] { sphere.transform });
+		mirror.gameObject.SendMessage("Start");
+		Assert.Equal(new Vector2(0.5f, v), sphere.GetComponent<MeshFilter>().mesh.uv[0]);
 	}
 
 	[Fact]

@@ -15,19 +15,19 @@ foreach (var (name, press) in new (string, Action)[] { ("Next", routine.Next), (
 	Console.WriteLine($"ShowRoutine {name}: group {routine.groups.FindIndex(g => g.activeSelf)} shown");
 }
 
-new GameObject().AddComponent<SphereMirror>().gameObject.SendMessage("Start");
+var flags = BindingFlags.Instance | BindingFlags.NonPublic;
+var mirror = new GameObject().AddComponent<SphereMirror>();
+var listed = new GameObject();
+listed.AddComponent<MeshFilter>().mesh.uv = new[] { new Vector2(0f, 0.1f) };
+typeof(SphereMirror).GetField("mirrorAtStart", flags).SetValue(mirror, true);
+typeof(SphereMirror).GetField("uvAtStartFix", flags).SetValue(mirror, new[] { listed.transform });
+mirror.gameObject.SendMessage("Start");
+Console.WriteLine("SphereMirror Start, listed sphere's UVs (were (0, 0.1)): " + Uvs(listed));
 var sphere = new GameObject();
 sphere.AddComponent<MeshFilter>().mesh.uv = new[] { new Vector2(0f, 0.25f), new Vector2(1f, 0.5f) };
 Console.WriteLine("SphereMirror UVs before: " + Uvs(sphere));
 SphereMirror.MirrorSpheres(sphere.transform);
 Console.WriteLine("SphereMirror UVs after MirrorSpheres: " + Uvs(sphere));
-var mirror = new GameObject().AddComponent<SphereMirror>();
-var listed = new GameObject();
-listed.AddComponent<MeshFilter>().mesh.uv = new[] { new Vector2(0f, 0.1f) };
-typeof(SphereMirror).GetField("mirrorAtStart", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(mirror, true);
-typeof(SphereMirror).GetField("uvAtStartFix", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(mirror, new[] { listed.transform });
-mirror.gameObject.SendMessage("Start");
-Console.WriteLine("SphereMirror listed sphere's UVs after Start with mirrorAtStart (were (0, 0.1)): " + Uvs(listed));
 
 var player = new GameObject();
 var media = player.AddComponent<MediaPlayerCtrl>();

@@ -40,8 +40,9 @@ public class ScriptsTests
 	{
 		var mirror = new GameObject().AddComponent<SphereMirror>();
 		var sphere = Sphere(0.25f);
-		typeof(SphereMirror).GetField("mirrorAtStart", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(mirror, mirrorAtStart);
-		typeof(SphereMirror).GetField("uvAtStartFix", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(mirror, new[] { sphere.transform });
+		var flags = BindingFlags.Instance | BindingFlags.NonPublic;
+		typeof(SphereMirror).GetField("mirrorAtStart", flags).SetValue(mirror, mirrorAtStart);
+		typeof(SphereMirror).GetField("uvAtStartFix", flags).SetValue(mirror, new[] { sphere.transform });
 		mirror.gameObject.SendMessage("Start");
 		Assert.Equal(new Vector2(0.5f, v), sphere.GetComponent<MeshFilter>().mesh.uv[0]);
 	}

@@ -24,7 +24,7 @@ public class ShowRoutine : MonoBehaviour
 	/// </summary>
 	void SetNext()
 	{
-		DisabbleAll ();
+		DisableAll ();
 		if (index > groups.Count - 1) 
 			index = 0;
 		else if (index < 0)
@@ -33,7 +33,7 @@ public class ShowRoutine : MonoBehaviour
 		groups[index].SetActive (true);
 	}
 
-	void DisabbleAll()
+	void DisableAll()
 	{
 		foreach (var group in groups) {
 			group.SetActive (false);
